@@ -1,0 +1,25 @@
+using UnityEngine;
+using System.Collections;
+using UnityEngine.SceneManagement;
+
+
+public class LogoScaneController : MonoBehaviour {
+
+	// Use this for initialization
+	void Start () {
+
+        StartCoroutine(BannerWaiting());
+
+    }
+
+    
+	
+	IEnumerator BannerWaiting()
+    {
+        yield return new WaitForSeconds(3);
+        
+        // Opens whichever scene follows this one in build order.
+        SceneManager.LoadScene(SceneManager.GetActiveScene().buildIndex + 1);
+        
+    }
+}
