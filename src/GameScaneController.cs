@@ -710,28 +710,27 @@ public class GameScaneController : MonoBehaviour
     }
     public void WXYZ()
     {
-        // Range(int, int) excludes the upper bound, so w is 1..8 and never 0, which keeps the
-        // secret a true four-digit number. x, y and z are drawn from 0..8, so the digit 9 never
-        // appears in the secret.
-        w = UnityEngine.Random.Range(1, 9);
-        x = UnityEngine.Random.Range(0, 9);
+        // Range(int, int) excludes the upper bound, so w is 1..9 and never 0, which keeps the
+        // secret a true four-digit number. x, y and z are drawn from 0..9.
+        w = UnityEngine.Random.Range(1, 10);
+        x = UnityEngine.Random.Range(0, 10);
         // Each later digit is redrawn until it differs from every earlier one, giving four
-        // distinct digits. With nine candidates and at most three taken, each loop ends quickly.
+        // distinct digits. With ten candidates and at most three taken, each loop ends quickly.
         while (w == x)
         {
-            x = UnityEngine.Random.Range(0, 9);
+            x = UnityEngine.Random.Range(0, 10);
         }
 
-        y = UnityEngine.Random.Range(0, 9);
+        y = UnityEngine.Random.Range(0, 10);
         while (y == w || y == x)
         {
-            y = UnityEngine.Random.Range(0, 9);
+            y = UnityEngine.Random.Range(0, 10);
         }
 
-        z = UnityEngine.Random.Range(0, 9);
+        z = UnityEngine.Random.Range(0, 10);
         while (z == w || z == x || z == y)
         {
-            z = UnityEngine.Random.Range(0, 9);
+            z = UnityEngine.Random.Range(0, 10);
         }
 
         // Packs the digits into one number for comparison with the parsed guess, for example w=3,
