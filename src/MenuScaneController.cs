@@ -50,7 +50,8 @@ public class MenuScaneController : MonoBehaviour {
 
     public void  GameExit()
     {
-        Application.Quit();
+        // The farewell scene closes the app itself.
+        SceneManager.LoadScene(3);
     }
     public void  StartGame ()
     {
