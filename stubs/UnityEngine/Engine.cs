@@ -17,8 +17,7 @@ namespace UnityEngine
 
         public static IReadOnlyList<MonoBehaviour> Behaviours => behaviours;
         public static int ActiveScene { get; private set; } = -1;
-        public static bool Quitting => quitting;
-        internal static bool quitting;
+        public static bool Quitting { get; internal set; }
 
         // Starts over with the given build order; the next frame loads scene 0.
         public static void Boot(Func<MonoBehaviour[]>[] scenes)
@@ -28,7 +27,7 @@ namespace UnityEngine
             coroutines.Clear();
             ActiveScene = -1;
             pendingScene = 0;
-            quitting = false;
+            Quitting = false;
         }
 
         internal static void LoadScene(int buildIndex)

@@ -104,7 +104,7 @@ namespace UnityEngine
         // The player ends after the current frame.
         public static void Quit()
         {
-            Engine.quitting = true;
+            Engine.Quitting = true;
         }
 
         // No browser here: the address is printed.
