@@ -99,11 +99,11 @@ public static class Program
         new Thread(() =>
         {
             string line;
-            while ((line = Console.ReadLine()) != null)
+            while ((line = Console.ReadLine()?.Trim()) != null)
             {
-                if (line.Trim().Length > 0)
+                if (line.Length > 0)
                 {
-                    taps.Enqueue(line.Trim());
+                    taps.Enqueue(line);
                 }
             }
             inputEnded = true;

@@ -60,9 +60,9 @@ namespace UnityEngine
             return loaded;
         }
 
-        internal static Coroutine StartCoroutine(MonoBehaviour owner, IEnumerator routine)
+        internal static Coroutine StartCoroutine(IEnumerator routine)
         {
-            Coroutine coroutine = new Coroutine { owner = owner, routine = routine };
+            Coroutine coroutine = new Coroutine { routine = routine };
             coroutines.Add(coroutine);
             Step(coroutine);
             return coroutine;

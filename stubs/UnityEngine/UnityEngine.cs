@@ -34,13 +34,12 @@ namespace UnityEngine
     {
         public Coroutine StartCoroutine(IEnumerator routine)
         {
-            return Engine.StartCoroutine(this, routine);
+            return Engine.StartCoroutine(routine);
         }
     }
 
     public class Coroutine
     {
-        internal MonoBehaviour owner;
         internal IEnumerator routine;
         internal float wait;
     }
