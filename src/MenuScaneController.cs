@@ -92,10 +92,10 @@ public class MenuScaneController : MonoBehaviour {
 
     public void AnaMenuyeDon()
     {
-        // Works on the GameObjects rather than on the Canvas components that the other handlers
-        // switch.
-        rulesCanvas.gameObject.SetActive(false);
-        mainCanvas.gameObject.SetActive(true);
+        // Switches the Canvas components, as the other handlers do, so GameRules can show the
+        // rules again.
+        rulesCanvas.enabled = false;
+        mainCanvas.enabled = true;
 
 
     }

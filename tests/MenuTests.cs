@@ -59,13 +59,12 @@ public class MenuTests : Sahne
         Dokun("TurnMainMenu");
         Gorunur("mainCanvas", "rulesCanvas");
 
-        // AnaMenuyeDon switches the GameObjects, not the Canvas components.
+        // AnaMenuyeDon goes back too, and the rules open again after it.
         Dokun("GameRules");
         Dokun("AnaMenuyeDon");
-        Assert.Equal("hidden", Ekran("rulesCanvas"));
-        MenuScaneController menu = (MenuScaneController)Engine.Behaviours[0];
-        Assert.False(menu.rulesCanvas.gameObject.activeSelf);
-        Assert.True(menu.mainCanvas.gameObject.activeSelf);
+        Gorunur("mainCanvas", "rulesCanvas");
+        Dokun("GameRules");
+        Gorunur("rulesCanvas", "mainCanvas");
     }
 
     [Fact]
