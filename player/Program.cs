@@ -70,7 +70,7 @@ public static class Program
             {
                 string value = field.GetValue(behaviour) switch
                 {
-                    Canvas canvas => canvas.enabled && canvas.gameObject.activeSelf ? "shown" : "hidden",
+                    Canvas canvas => canvas.enabled ? "shown" : "hidden",
                     Image image => image.enabled ? "shown" : "hidden",
                     Button button => button.enabled ? "on" : "off",
                     Text text => "\"" + text.text + "\"" + (text.color == Color.white ? "" : " " + ColorName(text.color)),

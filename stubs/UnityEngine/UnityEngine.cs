@@ -10,19 +10,8 @@ namespace UnityEngine
     {
     }
 
-    public class GameObject : Object
-    {
-        public bool activeSelf { get; private set; } = true;
-
-        public void SetActive(bool value)
-        {
-            activeSelf = value;
-        }
-    }
-
     public class Component : Object
     {
-        public GameObject gameObject { get; } = new GameObject();
     }
 
     public class Behaviour : Component
