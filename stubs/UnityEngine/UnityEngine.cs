@@ -10,11 +10,7 @@ namespace UnityEngine
     {
     }
 
-    public class Component : Object
-    {
-    }
-
-    public class Behaviour : Component
+    public class Behaviour : Object
     {
         public bool enabled { get; set; } = true;
     }
