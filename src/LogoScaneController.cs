@@ -8,13 +8,13 @@ public class LogoScaneController : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 
-        StartCoroutine(BannerWaiting());
+        StartCoroutine(LogoWaiting());
 
     }
 
     
 	
-	IEnumerator BannerWaiting()
+	IEnumerator LogoWaiting()
     {
         yield return new WaitForSeconds(3);
         
