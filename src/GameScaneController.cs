@@ -276,8 +276,8 @@ public class GameScaneController : MonoBehaviour
         // Runs before the digit buttons are re-enabled, so the blocker images reflect the digits
         // typed so far each frame.
         EngellerController();
-        // Clamps a count that Backspace could push below zero, so the branches above and below
-        // never see a negative value.
+        // Keeps the count from going below zero, so the branches below never see a negative
+        // value.
         if (karakterSayaci < 0)
         {
             karakterSayaci = 0;

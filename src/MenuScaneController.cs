@@ -10,7 +10,8 @@ public class MenuScaneController : MonoBehaviour {
     public Canvas mainCanvasEN;
     public Canvas privacyCanvas;
     /// <summary>
-    /// Read by QuitScaneController: 1 means Turkish, 2 means any other system language.
+    /// Read by GameScaneController and QuitScaneController: 1 means Turkish, 2 means any other
+    /// system language.
     /// </summary>
     public static int language;
 
